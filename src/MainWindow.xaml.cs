@@ -12,7 +12,7 @@ namespace WPFApp
     /// </summary>
     public partial class MainWindow : Window
     {
-        double i = 0;
+        double angle = 0;
         readonly DispatcherTimer timer;
         int items = 0;
 
@@ -36,10 +36,10 @@ namespace WPFApp
         {
             var m = new ChartDataObject();
             m.Date = DateTime.Now;
-            m.Value = (float)Math.Sin(i);
+            m.Value = (float)Math.Sin(angle);
             // At 0.01 radians per tick, one full wave takes about 628 ticks, roughly 3.1 seconds
             // at the nominal 5 ms interval.
-            i += .01;
+            angle += .01;
             // Dropping the oldest point before adding caps the series at 1000 points.
             if (this.CurrentPosValues.Count == 1000)
             {
