@@ -28,7 +28,7 @@ namespace WPFApp
             this.timer = new DispatcherTimer();
             this.CurrentPosValues = new RadObservableCollection<ChartDataObject>();
 
-            this.timer.Tick += new EventHandler(Timer_Tick);
+            this.timer.Tick += Timer_Tick;
             this.timer.Interval = TimeSpan.FromMilliseconds(5);
         }
 
